@@ -226,7 +226,7 @@ internal partial class Module1
     internal unsafe static void etg()
     {
         // Registers eth to run at managed process exit.
-        _atexit_m((delegate*<void>) & eth);
+        _atexit_m(&eth);
     }
 
     internal unsafe static void eti()
@@ -241,23 +241,23 @@ internal partial class Module1
         // untouched and false is returned.
         if (num == -1)
         {
-            return (byte)0 != 0;
+            return false;
         }
 
         *_Byte = (sbyte)num;
-        return 1 != 0;
+        return true;
     }
 
     internal unsafe static bool etm(sbyte _Byte, _iobuf* _File)
     {
-        return fputc(_Byte, _File) != -1 ? true : false;
+        return fputc(_Byte, _File) != -1;
     }
 
     internal unsafe static bool etn(sbyte* _Byte, _iobuf* _File)
     {
         // The byte is widened through byte first, so a negative sbyte becomes 0–255 and cannot be
         // mistaken for the -1 failure value.
-        return ungetc((int)(byte)(*(sbyte*)_Byte), _File) != -1 ? true : false;
+        return ungetc((byte)*_Byte, _File) != -1;
     }
 
     internal unsafe static ulong eto(sbyte* _str, ulong _count)
@@ -321,7 +321,7 @@ internal partial class Module1
     internal unsafe static bool eve(std.vk* h, std.vk* _Right)
     {
         // Inequality test: true when the two stored pointers differ.
-        return ((*(long*)h == *(long*)_Right) ? true : false) == false;
+        return *(long*)h != *(long*)_Right;
     }
 
     internal unsafe static std.vr* evf(std.vr* h)
@@ -400,7 +400,7 @@ internal partial class Module1
 
     internal unsafe static bool ewo(std.vk* h, std.vk* _Right)
     {
-        return (uint)(((*(long*)h == *(long*)_Right) ? true : false) ? 1u : 0u) != 0;
+        return *(long*)h == *(long*)_Right;
     }
 
     internal unsafe static std.vr* evf(std.vr* h, std.kp* _Pnode, std.jv* _Plist)
@@ -472,7 +472,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static bool exk(std.vq* _Left, void* _)
     {
-        return (*(long*)_Left != 0) ? true : false;
+        return *(long*)_Left != 0;
     }
 
     internal unsafe static torritix.deviceq.nvme.IHealthInfo* exl(std.vq* h)
@@ -482,7 +482,7 @@ internal partial class Module1
 
     internal unsafe static bool exn(std.vp* _Left, void* _)
     {
-        return (*(long*)_Left != 0) ? true : false;
+        return *(long*)_Left != 0;
     }
 
     internal unsafe static torritix.deviceq.nvme.IHealthInfo.ICriticalWarning* exo(std.vp* h)
@@ -492,7 +492,7 @@ internal partial class Module1
 
     internal unsafe static bool exq(std.vo* _Left, void* _)
     {
-        return (*(long*)_Left != 0) ? true : false;
+        return *(long*)_Left != 0;
     }
 
     internal unsafe static torritix.deviceq.nvme.IHealthInfo.IEnduranceGroupCriticalWarningSummary* exr(std.vo* h)
@@ -502,7 +502,7 @@ internal partial class Module1
 
     internal unsafe static bool ext(std.vn* _Left, void* _)
     {
-        return (*(long*)_Left != 0) ? true : false;
+        return *(long*)_Left != 0;
     }
 
     internal unsafe static torritix.deviceq.nvme.ICustomizedHealthInfo* exu(std.vn* h)
@@ -643,7 +643,7 @@ internal partial class Module1
 
     internal unsafe static bool fax(std.ki* h, uint* _Left, uint* _Right)
     {
-        return ((*_Left < *_Right) ? true : false) != false;
+        return *_Left < *_Right;
     }
 
     internal unsafe static std.jw* ehd(std.jw* h)
@@ -781,7 +781,7 @@ internal partial class Module1
     internal unsafe static void fei()
     {
         // Registers fej to run at managed process exit.
-        _atexit_m((delegate*<void>) & fej);
+        _atexit_m(&fej);
     }
 
     internal unsafe static void fek()
@@ -891,7 +891,7 @@ internal partial class Module1
 
     internal unsafe static std.chrono.aab* fgg(std.chrono.aab* h, ulong _Val)
     {
-        *(long*)h = unchecked((long)_Val);
+        *(long*)h = (long)_Val;
 
         return h;
     }
@@ -932,7 +932,7 @@ internal partial class Module1
 
     internal unsafe static bool fij(std.us* h, std.us* _Right)
     {
-        return ((*(long*)h == *(long*)_Right) ? true : false) == false;
+        return *(long*)h != *(long*)_Right;
     }
 
     internal unsafe static std.us* fik(std.us* h)
@@ -976,7 +976,7 @@ internal partial class Module1
 
     internal unsafe static bool fiv(std.us* h, std.us* _Right)
     {
-        return ((*(long*)h == *(long*)_Right) ? true : false) != false;
+        return *(long*)h == *(long*)_Right;
     }
 
     internal unsafe static std.us* fhg(std.us* h, sbyte* _Parg, std._Container_base0* _Pstring)
@@ -1201,7 +1201,7 @@ internal partial class Module1
 
     internal unsafe static bool fma(std.aag* h)
     {
-        return ((*(long*)h == 0L) ? true : false) != false;
+        return *(long*)h == 0L;
     }
 
     internal unsafe static std._Root_node* fmb(std.aag* h)
@@ -1379,9 +1379,8 @@ internal partial class Module1
 
     internal unsafe static bool foj(std.chrono.aaj* _Left, std.chrono.aab* _Right)
     {
-        // True when _Left is at least _Right after _Right is scaled to the same unit, that is,
-        // when it is not less than it.
-        return ((*(long*)_Left < *(long*)_Right * 1000000L) ? true : false) == false;
+        // True when _Left is at least _Right after _Right is scaled to the same unit.
+        return *(long*)_Left >= *(long*)_Right * 1000000L;
     }
 
     internal unsafe static std.acc* fol(std.acc* _Val)
