@@ -77,9 +77,7 @@ internal partial class Module1
 
     internal unsafe static std.kp* eqg(std.hb* h, std.nh* _Val)
     {
-        std.ha* n = (std.ha*)h;
-
-        return erb((std.jw*)h, *(long*)n, _Val);
+        return erb((std.jw*)h, *(long*)h, _Val);
     }
 
     internal unsafe static std.nh* eqi(std.nh* _Val)
@@ -168,8 +166,7 @@ internal partial class Module1
 
     internal unsafe static std.kp* eqx(std.hb* h, std.nh* n)
     {
-        std.ha* p = (std.ha*)h;
-        return erb((std.jw*)h, *(long*)p, n);
+        return erb((std.jw*)h, *(long*)h, n);
     }
 
     internal unsafe static std.kp** eqy(std.kp** _Val)
@@ -299,18 +296,14 @@ internal partial class Module1
 
     internal unsafe static int eue(CStorageDiag* h, int inputInCelsius)
     {
-        int result;
         // A reading of exactly -273 Celsius is treated as invalid and reported as 0. Every other
         // value passes through unchanged, including other negative values and values below -273.
         if (-273 != inputInCelsius)
         {
-            result = inputInCelsius;
+            return inputInCelsius;
         }
-        else
-        {
-            result = 0;
-        }
-        return result;
+
+        return 0;
     }
 
     internal unsafe static std.nh* evd(std.vj* h)
@@ -417,9 +410,7 @@ internal partial class Module1
 
     internal unsafe static void ewy(std.hb* h)
     {
-        std.ha* n = (std.ha*)h;
-
-        *(long*)n = eol((std.jw*)h);
+        *(long*)h = eol((std.jw*)h);
     }
 
     internal unsafe static std.jz* ewz(std.jz* h, std.jz* _Al)
@@ -441,24 +432,18 @@ internal partial class Module1
 
     internal unsafe static std.ih* exe(std.ih* _Istr, std.fn* _Str, sbyte _Delim)
     {
-        std.ih* result = hox(_Istr, _Str, _Delim);
-
-        return result;
+        return hox(_Istr, _Str, _Delim);
     }
 
     internal unsafe static string exi(a.wt* _from_object)
     {
-        string result;
         // A null native pointer maps to a null managed string rather than an empty one.
         if (_from_object == null)
         {
-            result = null;
+            return null;
         }
-        else
-        {
-            result = new string((char*)_from_object);
-        }
-        return result;
+
+        return new string((char*)_from_object);
     }
 
     internal unsafe static std.ij* ekb(std.ij* _Ostr, byte* _Val)
@@ -1154,14 +1139,11 @@ internal partial class Module1
 
     internal unsafe static void fln(std.abo* h)
     {
-        // Only a non-null owned node is released. The stored pointer is then zeroed so a second
-        // call does nothing.
-        ulong num = (ulong)(*(long*)h);
-        if (num != 0)
+        // Only a held builder's node chain is released, to its end. The builder's root is then
+        // zeroed, so a second call frees nothing.
+        std.acc* ptr = *(std.acc**)h;
+        if (ptr != null)
         {
-            std.acc* ptr = (std.acc*)num;
-            // The ffc call runs with a null second argument, and the slot is zeroed afterwards, so
-            // a later call sees 0 and skips the release.
             ffc((std.aag*)(*(long*)ptr), (std._Root_node*)null);
 
             *(long*)ptr = 0L;
@@ -1186,11 +1168,11 @@ internal partial class Module1
 
     internal unsafe static void flq(std.abp* h)
     {
-        ulong num = (ulong)(*(long*)h);
+        void* ptr = *(void**)h;
         // Frees the owned 32-byte block only if one is held. A null pointer is skipped.
-        if (num != 0)
+        if (ptr != null)
         {
-            delete((void*)num, 32UL);
+            delete(ptr, 32UL);
         }
     }
 
