@@ -2,9 +2,9 @@ using System;
 
 internal partial class Module1
 {
-    internal unsafe static std.mw* epr(std.mw* h, std._Zero_then_variadic_args_t _, std._Facet_base** n)
+    internal unsafe static std.mw* epr(std.mw* h, std._Zero_then_variadic_args_t _, std._Facet_base** _Val)
     {
-        *(long*)h = *(long*)n;
+        *(long*)h = *(long*)_Val;
         return h;
     }
 
@@ -25,9 +25,9 @@ internal partial class Module1
 
     internal unsafe static std.jj* epw(std.jj** _Val, std.jj** _New_val)
     {
-        long h = *(long*)_Val;
+        long result = *(long*)_Val;
         *(long*)_Val = *(long*)_New_val;
-        return (std.jj*)h;
+        return (std.jj*)result;
     }
 
     internal unsafe static void epx(std.jj** _Obj, std.jj** h)
@@ -37,9 +37,9 @@ internal partial class Module1
 
     internal unsafe static ulong epy(ulong* _Val, ulong* _New_val)
     {
-        long h = *(long*)_Val;
+        long result = *(long*)_Val;
         *(long*)_Val = *(long*)_New_val;
-        return (ulong)h;
+        return (ulong)result;
     }
 
     internal unsafe static void epz(std.jj** _Obj, std.jj** h)
@@ -111,9 +111,9 @@ internal partial class Module1
 
     internal unsafe static std.jj* eqp(std.jj** _Val, void** _New_val)
     {
-        long h = *(long*)_Val;
+        long result = *(long*)_Val;
         *(long*)_Val = *(long*)_New_val;
-        return (std.jj*)h;
+        return (std.jj*)result;
     }
 
     internal static ulong eqq(ulong _Count)
@@ -164,9 +164,9 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static std.kp* eqx(std.hb* h, std.nh* n)
+    internal unsafe static std.kp* eqx(std.hb* h, std.nh* _Val)
     {
-        return erb((std.jw*)h, *(long*)h, n);
+        return erb((std.jw*)h, *(long*)h, _Val);
     }
 
     internal unsafe static std.kp** eqy(std.kp** _Val)
@@ -193,9 +193,9 @@ internal partial class Module1
     {
         // Exchange helper: the previous node pointer is returned to the caller before the slot is
         // overwritten.
-        long h = *(long*)_Val;
+        long result = *(long*)_Val;
         *(long*)_Val = *(long*)_New_val;
-        return (std.kp*)h;
+        return (std.kp*)result;
     }
 
     internal unsafe static std.kp** erl(std.kp** _Arg)
@@ -233,15 +233,15 @@ internal partial class Module1
 
     internal unsafe static bool etl(sbyte* _Byte, _iobuf* _File)
     {
-        int num = fgetc(_File);
+        int ch = fgetc(_File);
         // fgetc returns -1 at end of file or on error. In that case the output byte is left
         // untouched and false is returned.
-        if (num == -1)
+        if (ch == -1)
         {
             return false;
         }
 
-        *_Byte = (sbyte)num;
+        *_Byte = (sbyte)ch;
         return true;
     }
 
@@ -268,16 +268,16 @@ internal partial class Module1
 
         // Code page 3 with a null output buffer only measures the result. It returns the number of
         // UTF-16 units needed and writes nothing.
-        ulong num = (ulong)MultiByteToWideChar(3u, 0u, _str, (int)_count, null, 0);
+        ulong length = (ulong)MultiByteToWideChar(3u, 0u, _str, (int)_count, null, 0);
         // A zero result from a non-empty input means the conversion failed. An empty input
         // legitimately measures as 0, so it is not treated as an error.
-        if (num == 0 && _count != 0)
+        if (length == 0 && _count != 0)
         {
             throw new ArgumentException("Conversion from MultiByte to WideChar failed.  Please check the content of the string and/or locale settings.");
         }
 
         // The extra unit makes room for a terminating null. An empty input therefore yields 1.
-        return num + 1;
+        return length + 1;
     }
 
     internal unsafe static std.vj* ety(std.vj* h)
@@ -336,35 +336,35 @@ internal partial class Module1
 
     internal unsafe static msclr.interop.details.ha* evj(msclr.interop.details.ha* h, ulong _size)
     {
-        ulong num;
+        ulong bytes;
         // Doubles the character count to get a byte count for 2-byte characters. A size above
         // long.MaxValue would overflow on doubling, so it saturates to ulong.MaxValue and the
         // allocation in gkr is asked for an impossible size instead of a wrapped small one.
         if (_size <= long.MaxValue)
         {
-            num = _size * 2;
+            bytes = _size * 2;
         }
         else
         {
-            num = ulong.MaxValue;
+            bytes = ulong.MaxValue;
         }
 
-        *(long*)h = gkr(num);
+        *(long*)h = gkr(bytes);
         return h;
     }
 
-    internal unsafe static std.vj* evl(std.hb* h, std.vj* n, uint* _Keyval)
+    internal unsafe static std.vj* evl(std.hb* h, std.vj* result, uint* _Keyval)
     {
-        *(long*)n = eyc(h, _Keyval);
+        *(long*)result = eyc(h, _Keyval);
 
-        return n;
+        return result;
     }
 
-    internal unsafe static std.vj* evm(std.hb* h, std.vj* n)
+    internal unsafe static std.vj* evm(std.hb* h, std.vj* result)
     {
-        *(long*)n = *(long*)h;
+        *(long*)result = *(long*)h;
 
-        return n;
+        return result;
     }
 
     internal unsafe static std.vj* ety(std.vj* h, std.kp* A_0, std.jv* A_1)
@@ -418,9 +418,9 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static std.ka* exa(std.fn* h, std.ka* n)
+    internal unsafe static std.ka* exa(std.fn* h, std.ka* result)
     {
-        return n;
+        return result;
     }
 
     internal unsafe static std.fn* exc(std.fn* h, sbyte _Ch)
@@ -599,9 +599,9 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static std.xe* ezo(std.xe* h, uint* n)
+    internal unsafe static std.xe* ezo(std.xe* h, uint* _This_arg)
     {
-        *(long*)h = (long)n;
+        *(long*)h = (long)_This_arg;
 
         return h;
     }
@@ -1238,11 +1238,11 @@ internal partial class Module1
         return (uint*)((long)(_Pos * 4) + *(long*)h);
     }
 
-    internal unsafe static std.abw* fnc(std.abi* h, std.abw* n)
+    internal unsafe static std.abw* fnc(std.abi* h, std.abw* result)
     {
-        *(long*)n = *(long*)h;
+        *(long*)result = *(long*)h;
 
-        return n;
+        return result;
     }
 
     internal static ulong fnf(ulong _Count)
