@@ -214,7 +214,7 @@ internal partial class Module1
 
     internal unsafe static std.ios_base* erv(std.ios_base* _Iosbase)
     {
-        // Sets flag value 4 on the stream state through gil. The stream itself is returned so
+        // Sets the uppercase format flag (4) through gil. The stream itself is returned so
         // calls can be chained.
         gil(_Iosbase, 4);
         return _Iosbase;
@@ -750,7 +750,7 @@ internal partial class Module1
 
     internal static byte fcs()
     {
-        return 255;
+        return byte.MaxValue;
     }
 
     internal unsafe static int fcv(sbyte* _First1, sbyte* _Last1, sbyte* _First2, sbyte* _Last2, _Collvec* _Vector)
