@@ -18,9 +18,9 @@ internal partial class Module1
         return _Val;
     }
 
-    internal unsafe static void epv(std.kg* _, int* _Ptr, int* h)
+    internal unsafe static void epv(std.kg* _, int* _Ptr, int* _Val)
     {
-        *(int*)_Ptr = *(int*)h;
+        *_Ptr = *_Val;
     }
 
     internal unsafe static std.jj* epw(std.jj** _Val, std.jj** _New_val)
@@ -30,9 +30,9 @@ internal partial class Module1
         return (std.jj*)result;
     }
 
-    internal unsafe static void epx(std.jj** _Obj, std.jj** h)
+    internal unsafe static void epx(std.jj** _Obj, std.jj** _Val)
     {
-        *(long*)_Obj = *(long*)h;
+        *_Obj = *_Val;
     }
 
     internal unsafe static ulong epy(ulong* _Val, ulong* _New_val)
@@ -42,9 +42,9 @@ internal partial class Module1
         return (ulong)result;
     }
 
-    internal unsafe static void epz(std.jj** _Obj, std.jj** h)
+    internal unsafe static void epz(std.jj** _Obj, std.jj** _Val)
     {
-        *(long*)_Obj = *(long*)h;
+        *_Obj = *_Val;
     }
 
     internal unsafe static std.ki* eqa(std.ki* _Arg)
@@ -89,9 +89,9 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void eqk(std.kp** _Obj, std.kp** h)
+    internal unsafe static void eqk(std.kp** _Obj, std.kp** _Val)
     {
-        *(long*)_Obj = *(long*)h;
+        *_Obj = *_Val;
     }
 
     internal unsafe static std.jj** eql(std.jj** _Val)
@@ -184,9 +184,9 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static void eri(std.kp** _Obj, std.kp** h)
+    internal unsafe static void eri(std.kp** _Obj, std.kp** _Val)
     {
-        *(long*)_Obj = *(long*)h;
+        *_Obj = *_Val;
     }
 
     internal unsafe static std.kp* erj(std.kp** _Val, void** _New_val)
@@ -1144,7 +1144,7 @@ internal partial class Module1
         std.acc* ptr = *(std.acc**)h;
         if (ptr != null)
         {
-            ffc((std.aag*)(*(long*)ptr), (std._Root_node*)null);
+            ffc((std.aag*)(*(long*)ptr), null);
 
             *(long*)ptr = 0L;
         }
@@ -1331,7 +1331,7 @@ internal partial class Module1
     {
         // Releases the node chain and clears the pointer, so the holder never refers to freed
         // nodes.
-        ffc((std.aag*)(*(long*)h), (std._Root_node*)null);
+        ffc((std.aag*)(*(long*)h), null);
 
         *(long*)h = 0L;
     }
