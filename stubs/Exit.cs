@@ -10,8 +10,8 @@ internal partial class Module1
 
     internal unsafe static void _atexit_m(delegate*<void> _Func)
     {
-        IntPtr num = (IntPtr)_Func;
-        AppDomain.CurrentDomain.ProcessExit += (_, _) => ((delegate*<void>)num)();
+        IntPtr routine = (IntPtr)_Func;
+        AppDomain.CurrentDomain.ProcessExit += (_, _) => ((delegate*<void>)routine)();
     }
 
     internal unsafe static void ebq()

@@ -5,27 +5,27 @@ internal partial class Module1
     internal unsafe static long eol(std.jw* h)
     {
         // The head of an empty tree is its own left, parent (root) and right.
-        long num = gkr(eqq(1));
-        *(long*)num = num;
-        *(long*)(num + 8) = num;
-        *(long*)(num + 16) = num;
-        *(byte*)(num + 24) = 1;
-        *(byte*)(num + 25) = 1;
+        long head = gkr(eqq(1));
+        *(long*)head = head;
+        *(long*)(head + 8) = head;
+        *(long*)(head + 16) = head;
+        *(byte*)(head + 24) = 1;
+        *(byte*)(head + 25) = 1;
 
-        return num;
+        return head;
     }
 
     internal unsafe static std.kp* erb(std.jw* h, long _Head, std.nh* _Val)
     {
-        long num = gkr(eqq(1));
-        *(long*)num = _Head;
-        *(long*)(num + 8) = _Head;
-        *(long*)(num + 16) = _Head;
-        *(byte*)(num + 24) = 0;
-        *(byte*)(num + 25) = 0;
-        *(std.nh*)(num + 32) = *_Val;
+        long node = gkr(eqq(1));
+        *(long*)node = _Head;
+        *(long*)(node + 8) = _Head;
+        *(long*)(node + 16) = _Head;
+        *(byte*)(node + 24) = 0;
+        *(byte*)(node + 25) = 0;
+        *(std.nh*)(node + 32) = *_Val;
 
-        return (std.kp*)num;
+        return (std.kp*)node;
     }
 
     internal unsafe static long eyc(std.hb* h, uint* _Keyval)

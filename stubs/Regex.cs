@@ -7,14 +7,14 @@ internal partial class Module1
     internal unsafe static void frq(std.acc* h, std._Node_type _Type)
     {
         long current = *(long*)((long)h + 8);
-        long num = gkr(32);
-        *(long*)num = 0L;
-        *(int*)(num + 8) = (int)_Type;
-        *(int*)(num + 12) = 0;
-        *(long*)(num + 16) = 0L;
-        *(long*)(num + 24) = current;
-        *(long*)(current + 16) = num;
-        *(long*)((long)h + 8) = num;
+        long node = gkr(32);
+        *(long*)node = 0L;
+        *(int*)(node + 8) = (int)_Type;
+        *(int*)(node + 12) = 0;
+        *(long*)(node + 16) = 0L;
+        *(long*)(node + 24) = current;
+        *(long*)(current + 16) = node;
+        *(long*)((long)h + 8) = node;
     }
 
     internal unsafe static void ffc(std.aag* _Beg, std._Root_node* _End)

@@ -16,18 +16,18 @@ internal partial class Module1
 
     internal unsafe static void egh(std.fn* h, std.fn* _Right)
     {
-        ulong num = *(ulong*)((long)_Right + 16);
-        sbyte* ptr = (*(ulong*)((long)_Right + 24) > 15) ? *(sbyte**)_Right : (sbyte*)_Right;
+        ulong size = *(ulong*)((long)_Right + 16);
+        sbyte* source = (*(ulong*)((long)_Right + 24) > 15) ? *(sbyte**)_Right : (sbyte*)_Right;
         sbyte* text = (sbyte*)h;
-        if (num > 15)
+        if (size > 15)
         {
-            text = (sbyte*)gkr(num + 1);
+            text = (sbyte*)gkr(size + 1);
             *(long*)h = (long)text;
-            *(ulong*)((long)h + 24) = num;
+            *(ulong*)((long)h + 24) = size;
         }
 
-        System.Buffer.MemoryCopy(ptr, text, num + 1, num + 1);
-        *(ulong*)((long)h + 16) = num;
+        System.Buffer.MemoryCopy(source, text, size + 1, size + 1);
+        *(ulong*)((long)h + 16) = size;
     }
 
     internal unsafe static void ews(std.fn* h, sbyte _Ch)
@@ -38,15 +38,15 @@ internal partial class Module1
         if (size == capacity)
         {
             // Full: the text moves to a buffer twice as large.
-            sbyte* ptr = (sbyte*)gkr(capacity * 2 + 1);
-            System.Buffer.MemoryCopy(text, ptr, size, size);
+            sbyte* buffer = (sbyte*)gkr(capacity * 2 + 1);
+            System.Buffer.MemoryCopy(text, buffer, size, size);
             if (capacity > 15)
             {
                 glh((long)text);
             }
 
-            text = ptr;
-            *(long*)h = (long)ptr;
+            text = buffer;
+            *(long*)h = (long)buffer;
             *(ulong*)((long)h + 24) = capacity * 2;
         }
 

@@ -27,12 +27,12 @@ internal partial class Module1
     internal unsafe static ulong _Strxfrm(sbyte* _First1, sbyte* _Last1, sbyte* _First2, sbyte* _Last2, _Collvec* _Vector)
     {
         // The "C" key of a text is the text itself; it is copied only when it fits.
-        ulong num = (ulong)(_Last2 - _First2);
-        if (num <= (ulong)(_Last1 - _First1))
+        ulong length = (ulong)(_Last2 - _First2);
+        if (length <= (ulong)(_Last1 - _First1))
         {
-            System.Buffer.MemoryCopy(_First2, _First1, num, num);
+            System.Buffer.MemoryCopy(_First2, _First1, length, length);
         }
 
-        return num;
+        return length;
     }
 }
